@@ -30,8 +30,8 @@ public class Android_Unity_Ads : MonoBehaviour
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-			joToas.Call("OutGame", 0);
+			AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+			activity.Call("OutGame", 0);
 			// This overwrites the shared id, so later ChaPingShow calls that do not set it also
 			// send 1000.
 			ChaPing_Id = 1000;
@@ -46,8 +46,8 @@ public class Android_Unity_Ads : MonoBehaviour
 	{
 		Debug.Log("ChaPingId..........." + ChaPing_Id);
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		joToas.Call("ShowChaPing", ChaPing_Id);
+		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("ShowChaPing", ChaPing_Id);
 	}
 	/// <summary>
 	/// Likewise sends whatever ShiPin_Id was last set.
@@ -56,31 +56,31 @@ public class Android_Unity_Ads : MonoBehaviour
 	{
 		Debug.Log("ShiPin_Id..........." + ShiPin_Id);
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		joToas.Call("ShowVideoAD", ShiPin_Id);
+		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("ShowVideoAD", ShiPin_Id);
 	}
 
 	public static void ShowHengFu()
 	{
 		Debug.Log("ShowHengFu...........");
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		joToas.Call("ShowBanner", 0);
+		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("ShowBanner", 0);
 	}
 
 	public static void CloseHengFu()
 	{
 		Debug.Log("CloseHengFu...........");
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		joToas.Call("VisableBanner", 1);
+		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("VisableBanner", 1);
 	}
 
 	public void Quit()
 	{
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject joToas = jc.GetStatic<AndroidJavaObject>("currentActivity");
-		joToas.Call("OutGame", 1);
+		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("OutGame", 1);
 	}
 
 	/// <summary>
