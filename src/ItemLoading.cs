@@ -30,7 +30,7 @@ public class ItemLoading : MonoBehaviour {
 			trail.AddComponent<SpriteRenderer>().sprite=spt;
 			trail.GetComponent<SpriteRenderer>().sortingOrder=this.GetComponent<SpriteRenderer>().sortingOrder-1;
 			trail.AddComponent<Bong>();
-			trail.gameObject.transform.localScale=this.transform.localScale;
+			trail.transform.localScale=this.transform.localScale;
 		}
 	}
 }

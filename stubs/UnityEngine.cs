@@ -19,7 +19,6 @@ namespace UnityEngine
 		List<Component> components = new List<Component>();
 		public Transform transform = new Transform();
 		public GameObject() => scene.Add(this);
-		public GameObject gameObject => this;
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 		public void SetActive(bool value) => Out("SetActive", value);
 
